@@ -40,8 +40,10 @@ public class Destinos : MonoBehaviour
         caxadepizza = caixa.GetComponent<EntrarVeiculo>().caxadepizza;
         
         Mulher.SetActive(false);
-        // Clears any pizza job at start. This indexes destinoPizza[num], so at least one tagged
-        // target must exist.
+        // Clears any pizza or moto-taxi job at start, unpaid. Receber indexes destinoPizza[num], so
+        // at least one tagged target must exist.
+        valor = 0;
+        Empregado.EmpregaduTaxi = 0;
         Receber();
 
 
@@ -134,6 +136,7 @@ public class Destinos : MonoBehaviour
         Empregado.EmpregaduTaxi = Empregado.EmpregaduTaxi = 0;
 
         Dinheiro.Money = Dinheiro.Money + valor;
+        valor = 0;
         DestinoMotoTaxi[num2].GetComponent<bl_MiniMapItem>().HideItem();
     }
 

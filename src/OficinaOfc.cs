@@ -48,8 +48,8 @@ public class OficinaOfc : MonoBehaviour {
     }
 
     /// <summary>
-    /// Snapshot taken on entry; VoltarPrimaria reverts to it, and ComprarCor detects a change by
-    /// comparing against it.
+    /// Snapshot taken on entry and moved to each bought code; VoltarPrimaria reverts to it, and
+    /// ComprarCor detects a change by comparing against it.
     /// </summary>
     public void CorPrimaria()
     {
@@ -77,7 +77,7 @@ public class OficinaOfc : MonoBehaviour {
 	
     /// <summary>
     /// An unpaid preview rolls back to the snapshot. A paid one keeps its code and clears the flag,
-    /// so the next visit starts unpaid.
+    /// so the next visit starts unpaid; a change after paying makes it unpaid again.
     /// </summary>
     public void VoltarPrimaria()
     {
@@ -145,6 +145,7 @@ public class OficinaOfc : MonoBehaviour {
                 ComprarCor1.enabled = false;
                 Dinheiro.Money = Dinheiro.Money - 450;
                 PagouCor1 = true;
+                Color1 = Cor1.GetComponent<Cor>().CorCodigo;
 
             }
             else
@@ -172,6 +173,7 @@ public class OficinaOfc : MonoBehaviour {
                 ComprarCordois.enabled = false;
                 Dinheiro.Money = Dinheiro.Money - 250;
                 PagouCor2 = true;
+                Color2 = Cor2.GetComponent<Cor>().CorCodigo;
             }
             else
             {
@@ -195,6 +197,7 @@ public class OficinaOfc : MonoBehaviour {
                 ComprarCortres.enabled = false;
                 Dinheiro.Money = Dinheiro.Money - 150;
                 PagouCor3 = true;
+                Color3 = Cor3.GetComponent<Cor>().CorCodigo;
             }
 
             else
@@ -219,6 +222,7 @@ public class OficinaOfc : MonoBehaviour {
                 ComprarRetro.enabled = false;
                 Dinheiro.Money = Dinheiro.Money - 50;
                 PagouRe = true;
+                retro = Retrovisores.NoMomento;
             }
 
             else
@@ -239,22 +243,26 @@ public class OficinaOfc : MonoBehaviour {
     public void MudarCorPrimaria(int Valor)
     {
         Cor1.GetComponent<Cor>().CorCodigo = Cor1.GetComponent<Cor>().CorCodigo + Valor;
+        PagouCor1 = false;
     }
 
     public void MudarCorSecundaria(int Valor)
     {
         Cor2.GetComponent<Cor>().CorCodigo = Cor2.GetComponent<Cor>().CorCodigo + Valor;
+        PagouCor2 = false;
     }
 
     public void MudarTerciaria(int valor)
     {
         Cor3.GetComponent<Cor>().CorCodigo = Cor3.GetComponent<Cor>().CorCodigo + valor;
+        PagouCor3 = false;
     }
 
     public void Mudarre(int valor)
     {
         // NoMomento is static on Retrovisores, so the change is visible everywhere it is read.
         Retrovisores.NoMomento = Retrovisores.NoMomento + valor;
+        PagouRe = false;
     }
     /// <summary>
     /// Both popups stay up 2 seconds. They start by name, so renaming these methods breaks the

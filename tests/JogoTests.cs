@@ -189,6 +189,12 @@ public class JogoTests
         Assert.Equal(0, Empregado.Empregadu);
         Assert.False(Achar<bl_MiniMapItem>(alvo).Shown);
         Assert.Equal("", Ativos(alvo, "BotaoEntrega", "CaixaPizza", "CaixaPizzaJogador"));
+        var saldo = Dinheiro.Money;
+        Comandos.Carregar("Game");
+        Fazer("click Destinos Viagem");
+        Destinos.valor = 300;
+        Comandos.Carregar("Game");
+        Assert.Equal((saldo, 0), (Dinheiro.Money, Empregado.Empregadu));
     }
 
     [Fact]
@@ -197,10 +203,15 @@ public class JogoTests
         Fazer("click Destinos ViagemMotoTaxi");
         var alvo = new[] { "Corrida1", "Corrida2" }.Single(Ativo);
         Assert.True(Ativo("Mulher") && Achar<bl_MiniMapItem>(alvo).Shown);
-        Fazer($"enter {alvo} Biz(Clone)", "click Destinos ReceberMotoTaxi");
-        Assert.Equal(10000 + Destinos.valor, Dinheiro.Money);
+        var valor = Destinos.valor;
+        Fazer($"enter {alvo} Biz(Clone)", "click Destinos ReceberMotoTaxi", "click Destinos ReceberMotoTaxi");
+        Assert.Equal(10000 + valor, Dinheiro.Money);
         Assert.Equal(0, Empregado.EmpregaduTaxi);
         Assert.False(Ativo("Mulher") || Ativo(alvo) || Achar<bl_MiniMapItem>(alvo).Shown);
+        Fazer("click Destinos ViagemMotoTaxi");
+        Comandos.Carregar("Game");
+        Fazer("click Destinos ViagemMotoTaxi");
+        Assert.Equal((10000 + valor, true), (Dinheiro.Money, Ativo("Mulher")));
     }
 
     [Fact]
@@ -248,13 +259,15 @@ public class JogoTests
     [Fact]
     public void Oficina_cobra_cada_mudanca_uma_vez()
     {
-        foreach (var (entrar, mudar, comprar, preco) in new[] { ("CorPrimaria", "MudarCorPrimaria", "ComprarCor", 450),
-            ("CorSec", "MudarCorSecundaria", "ComprarCor2", 250), ("Corter", "MudarTerciaria", "ComprarCor3", 150), ("retrovi", "Mudarre", "Comprarre", 50) })
+        foreach (var (entrar, mudar, comprar, voltar, preco) in new[] { ("CorPrimaria", "MudarCorPrimaria", "ComprarCor", "VoltarPrimaria", 450),
+            ("CorSec", "MudarCorSecundaria", "ComprarCor2", "VoltarSecundaria", 250), ("Corter", "MudarTerciaria", "ComprarCor3", "VoltarTer", 150),
+            ("retrovi", "Mudarre", "Comprarre", "voltarre", 50) })
         {
             Dinheiro.Money = 1000;
             Fazer($"click OficinaOfc {entrar}", $"click OficinaOfc {mudar} 1", $"click OficinaOfc {comprar}", $"click OficinaOfc {comprar}");
             Assert.Equal(1000 - preco, Dinheiro.Money);
             Assert.True(Ativo("CompraSucesso"));
+            Fazer($"click OficinaOfc {mudar} 1", $"click OficinaOfc {voltar}");
             Fazer("wait 2");
         }
         Assert.Equal((1, 1, 1, 1), (Achar<Cor>("Cor1").CorCodigo, Achar<Cor>("Cor2").CorCodigo, Achar<Cor>("Cor3").CorCodigo, Retrovisores.NoMomento));
