@@ -49,7 +49,7 @@ public class ComprarMoto : MonoBehaviour
     }
     public void UsarItem()
     {
-        InstanciarMoto.MotoAtual =  InstanciarMoto.MotoAtual = iD;
+        InstanciarMoto.MotoAtual = iD;
         // Static field set before the scene load, so the chosen iD survives the scene change.
         SceneManager.LoadScene("Loading2");
     }

@@ -51,7 +51,7 @@ public class Destinos : MonoBehaviour
    
     void Update()
     {
-        idd = idd = IdEntrega;
+        idd = IdEntrega;
 
         // Box visibility follows Empregadu every frame, overriding SetActive calls made in Viagem
         // and Receber.
@@ -98,7 +98,7 @@ public class Destinos : MonoBehaviour
 
             destinoPizza[num].SetActive(true);
             destinoPizza[num].GetComponent<bl_MiniMapItem>().ShowItem();
-            Empregado.Empregadu = Empregado.Empregadu = 1;
+            Empregado.Empregadu = 1;
 
         }
     }
@@ -110,7 +110,7 @@ public class Destinos : MonoBehaviour
         destinoPizza[num].SetActive(false);
         caxadepizza.SetActive(false);
         Entrega.SetActive(false);
-        Empregado.Empregadu = Empregado.Empregadu = 0;
+        Empregado.Empregadu = 0;
         Dinheiro.Money = Dinheiro.Money + valor;
         destinoPizza[num].GetComponent<bl_MiniMapItem>().HideItem();
     }
@@ -122,7 +122,7 @@ public class Destinos : MonoBehaviour
     {
         destinoPizza[num].SetActive(false);
         Entrega.SetActive(false);
-        Empregado.Empregadu = Empregado.Empregadu = 0;
+        Empregado.Empregadu = 0;
    
     }
 
@@ -133,7 +133,7 @@ public class Destinos : MonoBehaviour
 
         DestinoMotoTaxi[num2].SetActive(false);
         Mulher.SetActive(false);
-        Empregado.EmpregaduTaxi = Empregado.EmpregaduTaxi = 0;
+        Empregado.EmpregaduTaxi = 0;
 
         Dinheiro.Money = Dinheiro.Money + valor;
         valor = 0;
@@ -161,7 +161,7 @@ public class Destinos : MonoBehaviour
         
 
             valor = Random.Range(0, 600);
-            Empregado.EmpregaduTaxi = Empregado.EmpregaduTaxi = 1;
+            Empregado.EmpregaduTaxi = 1;
             num2 = Random.Range(0, DestinoMotoTaxi.Length);
             DestinoMotoTaxi[num2].GetComponent<bl_MiniMapItem>().ShowItem();
             DestinoMotoTaxi[num2].SetActive(true);

@@ -39,7 +39,7 @@ public class InventarioItem : MonoBehaviour
 
         if(Quantidade > 20)
         {
-            Quantidade = Quantidade = 20;
+            Quantidade = 20;
         }
     }
     void Start()

@@ -10,7 +10,7 @@ public class Loading : MonoBehaviour {
         Tempo -= 1 * Time.deltaTime;
         if(Tempo < 0)
         {
-            Tempo = Tempo = 0;
+            Tempo = 0;
             SceneManager.LoadScene(Cena);
         }
     }

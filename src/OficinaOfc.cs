@@ -53,25 +53,25 @@ public class OficinaOfc : MonoBehaviour {
     /// </summary>
     public void CorPrimaria()
     {
-        Color1 = Color1 = Cor1.GetComponent<Cor>().CorCodigo;
+        Color1 = Cor1.GetComponent<Cor>().CorCodigo;
         ComprarCor1.enabled = true;
     }
 
     public void CorSec()
     {
-        Color2 = Color2 = Cor2.GetComponent<Cor>().CorCodigo;
+        Color2 = Cor2.GetComponent<Cor>().CorCodigo;
         ComprarCordois.enabled = true;
     }
 
     public void Corter()
     {
-        Color3 = Color3 = Cor3.GetComponent<Cor>().CorCodigo;
+        Color3 = Cor3.GetComponent<Cor>().CorCodigo;
         ComprarCortres.enabled = true;
     }
 
     public void retrovi()
     {
-        retro = retro = Retrovisores.NoMomento;
+        retro = Retrovisores.NoMomento;
         ComprarRetro.enabled = true;
     }
 	
@@ -83,7 +83,7 @@ public class OficinaOfc : MonoBehaviour {
     {
         if(PagouCor1 == false)
         {
-            Cor1.GetComponent<Cor>().CorCodigo = Cor1.GetComponent<Cor>().CorCodigo = Color1;
+            Cor1.GetComponent<Cor>().CorCodigo = Color1;
         }
         else
         {
@@ -96,7 +96,7 @@ public class OficinaOfc : MonoBehaviour {
     {
         if (PagouCor2 == false)
         {
-            Cor2.GetComponent<Cor>().CorCodigo = Cor2.GetComponent<Cor>().CorCodigo = Color2;
+            Cor2.GetComponent<Cor>().CorCodigo = Color2;
         }
         else
         {
@@ -108,7 +108,7 @@ public class OficinaOfc : MonoBehaviour {
     {
         if (PagouCor3 == false)
         {
-            Cor3.GetComponent<Cor>().CorCodigo = Cor3.GetComponent<Cor>().CorCodigo = Color3;
+            Cor3.GetComponent<Cor>().CorCodigo = Color3;
         }
         else
         {
@@ -120,7 +120,7 @@ public class OficinaOfc : MonoBehaviour {
     {
         if (PagouRe == false)
         {
-            Retrovisores.NoMomento = Retrovisores.NoMomento = retro;
+            Retrovisores.NoMomento = retro;
         }
         else
         {

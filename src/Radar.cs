@@ -40,7 +40,7 @@ public class Radar : MonoBehaviour {
 	
     public void Radair()
     {
-        velocidadi = velocidadi = motoca.GetComponent<BikeControl>().speed;
+        velocidadi = motoca.GetComponent<BikeControl>().speed;
     }
 
     public void Multa()
@@ -65,6 +65,6 @@ public class Radar : MonoBehaviour {
     {
         yield return new WaitForSeconds(4);
         // vazio is never assigned, so this writes 0 and blanks the display.
-        velocidadi = velocidadi = vazio;
+        velocidadi = vazio;
     }
 }
