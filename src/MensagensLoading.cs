@@ -16,6 +16,6 @@ public class MensagensLoading : MonoBehaviour {
         // an empty array throws on indexing.
         NumMessage = Random.Range(0, mensagens.Length);
 
-        Mensagem.text = mensagens[NumMessage].ToString();
+        Mensagem.text = mensagens[NumMessage];
 	}
 }
